@@ -98,7 +98,6 @@ namespace UnityEngine
 		public Component AddComponent (Type paramType) {
 			Component component = (Component)Activator.CreateInstance(paramType, true);
 			component.gameObject = this;
-			component.name = name;
 			Components.Add(component);
 			return component;
 		}
@@ -372,7 +371,7 @@ namespace UnityEngine
 		public static readonly List<GameObject> Objects = new List<GameObject>();
 		public static string SceneName { get; private set; }
 
-		private static readonly List<KeyValuePair<float, KeyValuePair<MonoBehaviour, string>>> _invokes = new List<KeyValuePair<float, KeyValuePair<MonoBehaviour, string>>>();
+		private static readonly List<(float due, MonoBehaviour script, string method)> _invokes = new List<(float due, MonoBehaviour script, string method)>();
 		private static float _time;
 
 		public static void LoadScene (string paramSceneName) {
@@ -396,9 +395,9 @@ namespace UnityEngine
 					}
 				}
 			}
-			foreach (var invoke in _invokes.Where(item => item.Key <= _time).OrderBy(item => item.Key).ToList()) {
+			foreach (var invoke in _invokes.Where(item => item.due <= _time).OrderBy(item => item.due).ToList()) {
 				_invokes.Remove(invoke);
-				Call(invoke.Value.Key, invoke.Value.Value, null);
+				Call(invoke.script, invoke.method, null);
 			}
 			Input.Tapped = null;
 			if (SceneManager.Pending != null) {
@@ -415,7 +414,7 @@ namespace UnityEngine
 		}
 
 		internal static void AddInvoke (MonoBehaviour paramScript, string paramMethodName, float paramTime) {
-			_invokes.Add(new KeyValuePair<float, KeyValuePair<MonoBehaviour, string>>(_time + paramTime, new KeyValuePair<MonoBehaviour, string>(paramScript, paramMethodName)));
+			_invokes.Add((_time + paramTime, paramScript, paramMethodName));
 		}
 
 		/// <summary>
