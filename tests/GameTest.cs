@@ -36,6 +36,15 @@ public abstract class GameTest {
 	}
 
 	/// <summary>
+	/// Presses the same button once for each argument, in order.
+	/// </summary>
+	protected static void Click (string paramObject, string paramMethod, params object[] paramArguments) {
+		foreach (object argument in paramArguments) {
+			Play("click " + paramObject + " " + paramMethod + " " + argument);
+		}
+	}
+
+	/// <summary>
 	/// What the lines print, the stand-ins' sounds, ads and banner among it.
 	/// </summary>
 	protected static string Printed (params string[] paramLines) {

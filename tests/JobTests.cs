@@ -121,9 +121,7 @@ public class JobTests : GameTest {
 		StartGame(117);
 		Play("tap rouka_leatherbox");
 		Assert.True(Active("GimmickCanvas_rouka_leatherboxlock"));
-		foreach (int dial in new[] { 0, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 2, 2 }) {
-			Play("click GimmickManager_leatherboxlock OnClickDialButton " + dial);
-		}
+		Click("GimmickManager_leatherboxlock", "OnClickDialButton", 0, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 2, 2);
 		Assert.Equal("btnLeatherLock_2", SpriteOf("btnLeatherboxLock_2"));
 		Play("wait 0.9");
 		Assert.Equal(118, Cut);

@@ -136,12 +136,6 @@ public class ReplayRuleTests : GameTest {
 
 public class PuzzleRuleTests : GameTest {
 
-	private static void Click (string paramObject, string paramMethod, params object[] paramArguments) {
-		foreach (object argument in paramArguments) {
-			Play("click " + paramObject + " " + paramMethod + " " + argument);
-		}
-	}
-
 	[Fact]
 	public void TheSwitchConsoleOpensOnTheMirrorsPatternOnlyAfterTheSpray () {
 		PlayerPrefs.SetInt("FLAG_MIRROR_HINT", 2);
