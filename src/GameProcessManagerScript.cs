@@ -679,6 +679,14 @@ public class GameProcessManagerScript : MonoBehaviour
 	void RedrawItemSlots()
 	{
 		
+		// A story step that takes the viewed item clears the selection, e.g. when the view was opened
+		// during a fade-out: the view closes with it.
+		if(_flagImgItemUpShow == true && _currentSelectedItem == -1)
+		{
+			this.HideItem2DupButton();
+			return;
+		}
+		
 		for( int slotNo=0; slotNo<_pesonalBelongings.Length; slotNo++ )
 		{
 			_btnItemSlot[slotNo].GetComponent<Image>().sprite = 

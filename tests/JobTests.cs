@@ -90,6 +90,14 @@ public class JobTests : GameTest {
 		Assert.Equal("hammerhead", Slots()[0]);
 		Assert.True(Active("crank2"));
 		Assert.Equal(1, Flag(4));
+
+		// The crank's view, opened during the fade-out, closes when the box takes the crank.
+		PlayerPrefs.DeleteAll();
+		StartGame(17, "crank");
+		Play("click GameProcessManager OnClickItemSlotButton 0", "tap nsick_mbox", "click GameProcessManager OnClickItemSlotButton 0", "wait 1.5", "click Main Camera doCameraMove Back");
+		Assert.Equal("hammerhead", PlayerPrefs.GetString("ITEM_SLOT0"));
+		Assert.False(Active("BtnItem2Dup"));
+		Assert.False(Active("imgDarkScreen_JustPreventCollider"));
 	}
 
 	[Fact]
