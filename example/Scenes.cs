@@ -2,6 +2,7 @@
 // up; Unity's scenes, their art and their layout are not here.
 using System;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 public static class Scenes {
@@ -68,6 +69,8 @@ public static class Scenes {
 		AddEach("btn_mcon0 btn_mcon1 btn_mcon2 btn_mcon3 btn_mcon4 btn_mcon5 btnLeatherboxLock_0 btnLeatherboxLock_1 btnLeatherboxLock_2", typeof(Image));
 		AddEach("btnTimecard_0 btnTimecard_1 btnTimecard_2 btnTimecard_3 btnPCmain_0 btnPCmain_1 btnPCmain_2", typeof(Image));
 		AddEach("TxtItem2Dup CutText CutText_Hint", typeof(Text));
+		// The full-screen image behind the item view, which takes the taps while it is shown.
+		EventSystem.ScreenCovers.Add("imgDarkScreen_JustPreventCollider");
 	}
 
 	private static GameObject Add (string paramName, params Type[] paramComponents) {

@@ -1,6 +1,9 @@
 // Stand-in for the Unity engine's UI, scene and event-system modules (namespaces UnityEngine.UI,
 // UnityEngine.SceneManagement and UnityEngine.EventSystems): only the members that the game's
 // scripts call. Nothing is drawn; the example reads what the scripts leave in these components.
+using System.Collections.Generic;
+using System.Linq;
+
 namespace UnityEngine.UI
 {
 	public class Image : Behaviour {
@@ -34,15 +37,21 @@ namespace UnityEngine.EventSystems
 		public static EventSystem current { get; } = new EventSystem();
 
 		/// <summary>
-		/// No UI lies under a tap: the example's taps land on colliders, and its clicks press the
-		/// buttons.
+		/// The names of the scene's full-screen UI objects that lie over the colliders; nothing here
+		/// has a layout, so the scene builder names them.
+		/// </summary>
+		public static readonly HashSet<string> ScreenCovers = new HashSet<string>();
+
+		/// <summary>
+		/// A tap lands on the UI while one of the screen covers is active, else on its collider; the
+		/// example's clicks press the buttons.
 		/// </summary>
 		public bool IsPointerOverGameObject () {
-			return false;
+			return ScreenCovers.Any(item => GameObject.Find(item) != null);
 		}
 
 		public bool IsPointerOverGameObject (int paramPointerId) {
-			return false;
+			return IsPointerOverGameObject();
 		}
 	}
 }

@@ -68,6 +68,8 @@ public class JobTests : GameTest {
 		Assert.Equal("a rusted valve handle", TextOf("TxtItem2Dup"));
 		Assert.True(Active("imgDarkScreen_JustPreventCollider"));
 		Assert.False(Active("Btn_MoveRight"));
+		Play("tap nsick_cardboardbox");
+		Assert.Equal(0, Cut);
 		Play("click GameProcessManager HideItem2DupButton");
 		Assert.False(Active("BtnItem2Dup"));
 		Assert.True(Active("Btn_MoveRight"));
