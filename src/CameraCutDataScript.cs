@@ -1231,11 +1231,11 @@ public class CameraCutDataScript : MonoBehaviour {
 	/// </summary>
 	public void SetDirectionButtonActive(int cameraCutNumber){
 		//Rightボタンをなくす
-		_btnMoveRight.SetActive (_cameraCutData [cameraCutNumber].DirectionButton.Right != -1 ? true : false);
+		_btnMoveRight.SetActive (_cameraCutData [cameraCutNumber].DirectionButton.Right != -1);
 		//Leftボタンをなくす
-		_btnMoveLeft.SetActive (_cameraCutData [cameraCutNumber].DirectionButton.Left != -1 ? true : false);
+		_btnMoveLeft.SetActive (_cameraCutData [cameraCutNumber].DirectionButton.Left != -1);
 		//Backボタンをなくす
-		_btnMoveBack.SetActive (_cameraCutData [cameraCutNumber].DirectionButton.Back != -1 ? true : false);
+		_btnMoveBack.SetActive (_cameraCutData [cameraCutNumber].DirectionButton.Back != -1);
 
 	}
 

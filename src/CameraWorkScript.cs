@@ -69,9 +69,9 @@ public class CameraWorkScript : MonoBehaviour
 			// The hit object's tag is passed on as the move direction.
 			if(Physics.Raycast(ray,out hit) && !UnityEngine.EventSystems.EventSystem.current.IsPointerOverGameObject() && !isTouchedUI){
 				
-				Debug.Log((hit.collider).gameObject.tag);
+				Debug.Log(hit.collider.gameObject.tag);
 
-                doCameraMove((hit.collider).gameObject.tag);
+                doCameraMove(hit.collider.gameObject.tag);
 				
 			}
 		}

@@ -196,7 +196,7 @@ public class GameProcessManagerScript : MonoBehaviour
 		// no key exists. An unknown saved name makes Enum.Parse throw.
 		for(int count=0; count<6; count++)
 		{
-			this._pesonalBelongings[count] = (GameProcessManagerScript.InternalItemName)((int)System.Enum.Parse(typeof(GameProcessManagerScript.InternalItemName), PlayerPrefs.GetString("ITEM_SLOT" + count.ToString(), "nothing")));
+			this._pesonalBelongings[count] = (InternalItemName)System.Enum.Parse(typeof(InternalItemName), PlayerPrefs.GetString("ITEM_SLOT" + count.ToString(), "nothing"));
 		}
 		
 		// The inventory is restored before flags are replayed. The replay only rebuilds scene
@@ -329,8 +329,7 @@ public class GameProcessManagerScript : MonoBehaviour
 			PlayerPrefs.SetInt("FLAG_MIRROR_HINT",_randomCaption);
 			PlayerPrefs.Save();
 			_soundEffect.PlaySoundEffect(SoundEffectManager.GameSoundEffect.nsick_mirror_hintshow);
-			int _hintcaptionstate = PlayerPrefs.GetInt("FLAG_MIRROR_HINT");
-			_nsick_mirror_hint[_hintcaptionstate].SetActive(true);
+			_nsick_mirror_hint[_randomCaption].SetActive(true);
 			break;
 
 			//ここはヒューズを手に入れるアクションU
@@ -878,12 +877,10 @@ public class GameProcessManagerScript : MonoBehaviour
 	/// </summary>
 	void ResumeSaveData()
 	{
-		int buf;
 		for(int flagidx = 0; flagidx<27; flagidx++)
 		{
 			//PlayerPrefsの中で-1(存在しない場合）以外は実行済みフラグが立っていると思われる 
-			buf = PlayerPrefs.GetInt("SAVE_DATA_FLAG_ACTION" + flagidx.ToString(),-1);
-			if(buf == 1)
+			if(PlayerPrefs.GetInt("SAVE_DATA_FLAG_ACTION" + flagidx.ToString(),-1) == 1)
 			{
 				ResumeSaveData_EachFlagAction(flagidx);
 			}
@@ -957,8 +954,7 @@ public class GameProcessManagerScript : MonoBehaviour
 			this._cameraCutDataScript.RemoveColliderLink(38,"spray");
 			this._cameraCutDataScript.RemoveColliderLink(38,"nsick_mirror");
 			// Reads the index saved when flag 9 fired, so the same hint object is shown again.
-			int _hintcaptionstate_9 = PlayerPrefs.GetInt("FLAG_MIRROR_HINT");
-			_nsick_mirror_hint[_hintcaptionstate_9].SetActive(true);
+			_nsick_mirror_hint[PlayerPrefs.GetInt("FLAG_MIRROR_HINT")].SetActive(true);
 			break;
 			
 			//ここはヒューズを手に入れるアクションU
