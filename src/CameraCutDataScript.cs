@@ -1066,7 +1066,7 @@ public class CameraCutDataScript : MonoBehaviour {
 	/// <summary>
 	/// フェードアウトのあとに、次の処理に移る
 	/// </summary>
-	public void DidplayFadeOut(int cameraCut){
+	public void DisplayFadeOut(int cameraCut){
 		//一時保存を行う
 		_tmpFadeOutCameraCut = cameraCut;
 		// The close-up image and caption are shown before the fade starts, so they sit under the
@@ -1099,7 +1099,7 @@ public class CameraCutDataScript : MonoBehaviour {
 		GameObject.Find ("imgBlackFadeOut").GetComponent<UnityEngine.UI.Image> ().color = new Color(0.0f, 0.0f , 0.0f , 0f);
 		// The close-up is hidden before the camera moves, so the "fadeOutNextStep" target cut
 		// starts with the 2D layer off. If that target is itself a fadeOut cut, such as 32 leading
-		// to 33, the next DidplayFadeOut shows it again.
+		// to 33, the next DisplayFadeOut shows it again.
 		Hide2D_Cut ();
 		// The "fadeOutNextStep" key is found through the fallback lookup in
 		// UpdateCurrentCameraCut. Every fadeOut cut therefore needs this key in its touch

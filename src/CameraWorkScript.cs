@@ -152,7 +152,7 @@ public class CameraWorkScript : MonoBehaviour
 
 			}else if(_cameraCutDataScript.ReturnCutViewState(_currentCameraCut) == CameraCutDataScript.CutViewState.fadeOut){
 
-				_cameraCutDataScript.DidplayFadeOut(_currentCameraCut);
+				_cameraCutDataScript.DisplayFadeOut(_currentCameraCut);
 
 			}else if(_cameraCutDataScript.ReturnCutViewState(_currentCameraCut) == CameraCutDataScript.CutViewState.gimmick){
 

@@ -99,7 +99,7 @@ public class GameProcessManagerScript : MonoBehaviour
 	/// Six slots, matching the six _btnItemSlot buttons. RedrawItemSlots indexes both arrays with
 	/// the same loop, so their lengths must agree.
 	/// </summary>
-	private InternalItemName [] _pesonalBelongings;
+	private InternalItemName [] _personalBelongings;
 	/// <summary>
 	/// Holds a slot index from 0 to 5, or -1 when no slot is selected. While _flagImgItemUpShow is
 	/// true it must be a valid index, because RedrawItemSlots reads the item at that slot.
@@ -186,17 +186,17 @@ public class GameProcessManagerScript : MonoBehaviour
 		_txtItem2Dup.SetActive(_flagImgItemUpShow);
 		_imgJustPreventCollider.SetActive(false);
 		//インベントリスロットの初期化
-		_pesonalBelongings = new InternalItemName[6];
+		_personalBelongings = new InternalItemName[6];
 		for(int count=0; count<6; count++)
 		{
-			_pesonalBelongings[count] = InternalItemName.nothing;
+			_personalBelongings[count] = InternalItemName.nothing;
 		}
 		
 		// Restores each slot from the name saved by SaveItemSlots, falling back to "nothing" when
 		// no key exists. An unknown saved name makes Enum.Parse throw.
 		for(int count=0; count<6; count++)
 		{
-			this._pesonalBelongings[count] = (InternalItemName)System.Enum.Parse(typeof(InternalItemName), PlayerPrefs.GetString("ITEM_SLOT" + count.ToString(), "nothing"));
+			this._personalBelongings[count] = (InternalItemName)System.Enum.Parse(typeof(InternalItemName), PlayerPrefs.GetString("ITEM_SLOT" + count.ToString(), "nothing"));
 		}
 		
 		// The inventory is restored before flags are replayed. The replay only rebuilds scene
@@ -545,29 +545,29 @@ public class GameProcessManagerScript : MonoBehaviour
 			//2.アイテムが2種類のアイテム説明文を持っているものを選択し、片方の説明文を電子的複製してクリックしている
 			//3.プレイヤーの情報メモ書き込みをクリックしている
 			
-			if((_pesonalBelongings[_currentSelectedItem] == InternalItemName.hammerhandle && 
-			    _pesonalBelongings[paramSlotNo] == InternalItemName.hammerhead) ||
-				(_pesonalBelongings[_currentSelectedItem] == InternalItemName.hammerhead && 
-				 _pesonalBelongings[paramSlotNo] == InternalItemName.hammerhandle))
+			if((_personalBelongings[_currentSelectedItem] == InternalItemName.hammerhandle && 
+			    _personalBelongings[paramSlotNo] == InternalItemName.hammerhead) ||
+				(_personalBelongings[_currentSelectedItem] == InternalItemName.hammerhead && 
+				 _personalBelongings[paramSlotNo] == InternalItemName.hammerhandle))
 			{
 				//ハンマー組み合わせの操作をしている時
 				this.DO_FLAG_ACTION(6);
 			}
 			
-			if((_pesonalBelongings[_currentSelectedItem] == InternalItemName.photopaper &&
-			    _pesonalBelongings[paramSlotNo] == InternalItemName.bottle) ||
-				(_pesonalBelongings[_currentSelectedItem] == InternalItemName.bottle &&
-				 _pesonalBelongings[paramSlotNo] == InternalItemName.photopaper))
+			if((_personalBelongings[_currentSelectedItem] == InternalItemName.photopaper &&
+			    _personalBelongings[paramSlotNo] == InternalItemName.bottle) ||
+				(_personalBelongings[_currentSelectedItem] == InternalItemName.bottle &&
+				 _personalBelongings[paramSlotNo] == InternalItemName.photopaper))
 			{
 				//写真と薬品をあわせている時
 				this.DO_FLAG_ACTION(25);
 			}
 			
 			
-			if((_pesonalBelongings[_currentSelectedItem] == InternalItemName.memo &&
-			    _pesonalBelongings[paramSlotNo] == InternalItemName.pencil) ||
-				(_pesonalBelongings[_currentSelectedItem] == InternalItemName.pencil &&
-				 _pesonalBelongings[paramSlotNo] == InternalItemName.memo))
+			if((_personalBelongings[_currentSelectedItem] == InternalItemName.memo &&
+			    _personalBelongings[paramSlotNo] == InternalItemName.pencil) ||
+				(_personalBelongings[_currentSelectedItem] == InternalItemName.pencil &&
+				 _personalBelongings[paramSlotNo] == InternalItemName.memo))
 			{
 				//ペンとメモ用紙をあわせている時
 				
@@ -581,7 +581,7 @@ public class GameProcessManagerScript : MonoBehaviour
 			//カーソルがない状態と、カーソルがある状態
 			if(_currentSelectedItem == -1)
 			{
-				if(this._pesonalBelongings[paramSlotNo] != InternalItemName.nothing)
+				if(this._personalBelongings[paramSlotNo] != InternalItemName.nothing)
 				{
 					this._currentSelectedItem = paramSlotNo;
 					_soundEffect.PlaySoundEffect(SoundEffectManager.GameSoundEffect.ui_select);
@@ -598,7 +598,7 @@ public class GameProcessManagerScript : MonoBehaviour
 				else
 				{
 					//２回目にクリックされたのが「無」以外の何かだったら
-					if(this._pesonalBelongings[paramSlotNo] != InternalItemName.nothing)
+					if(this._personalBelongings[paramSlotNo] != InternalItemName.nothing)
 					{
 						this._currentSelectedItem = paramSlotNo;
 						_soundEffect.PlaySoundEffect(SoundEffectManager.GameSoundEffect.ui_select);
@@ -633,18 +633,18 @@ public class GameProcessManagerScript : MonoBehaviour
 		{
 			return GameProcessManagerScript.InternalItemName.nothing.ToString();
 		}
-		return _pesonalBelongings[_currentSelectedItem].ToString();
+		return _personalBelongings[_currentSelectedItem].ToString();
 	}
 	
 	//アイテムスロットにアイテムを追加
 	int InsertItemIntoItemSlot(InternalItemName _paramItemName)
 	{
 		int ret = -1;
-		for(int count=0; count<_pesonalBelongings.Length; count++)
+		for(int count=0; count<_personalBelongings.Length; count++)
 		{
-			if(this._pesonalBelongings[count] == 0)
+			if(this._personalBelongings[count] == 0)
 			{
-				this._pesonalBelongings[count] = _paramItemName;
+				this._personalBelongings[count] = _paramItemName;
 				ret = count;
 				this.RedrawItemSlots();
 				break;
@@ -657,11 +657,11 @@ public class GameProcessManagerScript : MonoBehaviour
 	bool DeleteItemIntoItemSlot(InternalItemName _paramItemName)
 	{
 		bool ret = false;
-		for(int count=0; count<_pesonalBelongings.Length; count++)
+		for(int count=0; count<_personalBelongings.Length; count++)
 		{
-			if(this._pesonalBelongings[count] == _paramItemName)
+			if(this._personalBelongings[count] == _paramItemName)
 			{
-				this._pesonalBelongings[count] = InternalItemName.nothing;
+				this._personalBelongings[count] = InternalItemName.nothing;
 				ret = true;
 				this.RedrawItemSlots();
 				break;
@@ -686,10 +686,10 @@ public class GameProcessManagerScript : MonoBehaviour
 			return;
 		}
 		
-		for( int slotNo=0; slotNo<_pesonalBelongings.Length; slotNo++ )
+		for( int slotNo=0; slotNo<_personalBelongings.Length; slotNo++ )
 		{
 			_btnItemSlot[slotNo].GetComponent<Image>().sprite = 
-				(Resources.Load("2d_up_sprites/itembtn_" + _pesonalBelongings[slotNo].ToString(), typeof(Sprite)) as Sprite);
+				(Resources.Load("2d_up_sprites/itembtn_" + _personalBelongings[slotNo].ToString(), typeof(Sprite)) as Sprite);
 			
 			//アイテムスロット下にある各ボタンの画像に色を着ける際のエラー回避として、1色で初期化しておく
 			_btnItemSlot[slotNo].GetComponent<Image>().color = new Color(1.0f,1.0f,1.0f);
@@ -710,9 +710,9 @@ public class GameProcessManagerScript : MonoBehaviour
 			_cameraCutDataScript.HideAllDirectionButtons();
 			
 			_btnItem2Dup.GetComponent<Image>().sprite = 
-				(Resources.Load("2d_up_sprites/img_item_" + _pesonalBelongings[_currentSelectedItem].ToString(), typeof(Sprite)) as Sprite);
+				(Resources.Load("2d_up_sprites/img_item_" + _personalBelongings[_currentSelectedItem].ToString(), typeof(Sprite)) as Sprite);
 			
-			_txtItem2Dup.GetComponent<Text>().text = ReturnItemDetailName(_pesonalBelongings[_currentSelectedItem]);
+			_txtItem2Dup.GetComponent<Text>().text = ReturnItemDetailName(_personalBelongings[_currentSelectedItem]);
 		}
 		
 		_btnItem2Dup.SetActive(_flagImgItemUpShow);
@@ -865,9 +865,9 @@ public class GameProcessManagerScript : MonoBehaviour
 	
 	void SaveItemSlots()
 	{
-		for( int slotNo=0; slotNo<this._pesonalBelongings.Length; slotNo++ )
+		for( int slotNo=0; slotNo<this._personalBelongings.Length; slotNo++ )
 		{
-			PlayerPrefs.SetString("ITEM_SLOT" + slotNo, this._pesonalBelongings[slotNo].ToString());
+			PlayerPrefs.SetString("ITEM_SLOT" + slotNo, this._personalBelongings[slotNo].ToString());
 		}
 	}
 	

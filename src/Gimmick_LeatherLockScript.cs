@@ -11,7 +11,7 @@ public class Gimmick_LeatherLockScript : MonoBehaviour {
 
 	private bool _successFlag;
 
-	private int[] _dialAlphanet;
+	private int[] _dialAlphabet;
 	private Image[] _buttonSprites;
 
 	void Start () {
@@ -21,7 +21,7 @@ public class Gimmick_LeatherLockScript : MonoBehaviour {
 		for (int _count = 0; _count < 3; _count++) {
 			_buttonSprites [_count] = GameObject.Find ("btnLeatherboxLock_" + _count).GetComponent<Image> ();
 		}
-		_dialAlphanet = new int[3];
+		_dialAlphabet = new int[3];
 		ResetDialAlphabet ();
 	}
 
@@ -29,7 +29,7 @@ public class Gimmick_LeatherLockScript : MonoBehaviour {
 		for (int _count = 0; _count < 3; _count++) {
 			_buttonSprites [_count].sprite = 
 				Resources.Load ("gimmick_images/gimmick_leatherboxlock/btnLeatherLock_0", typeof(Sprite)) as Sprite;
-			_dialAlphanet [_count] = 0;
+			_dialAlphabet [_count] = 0;
 		}
 	}
 
@@ -45,20 +45,20 @@ public class Gimmick_LeatherLockScript : MonoBehaviour {
 		}
 		_soundEffect.PlaySoundEffect (SoundEffectManager.GameSoundEffect.rouka_leatherbox_dial);
 
-		_dialAlphanet [_paramButton] ++;
+		_dialAlphabet [_paramButton] ++;
 		// Wraps after position 7, so sprites btnLeatherLock_0 to btnLeatherLock_7 must exist.
-		if (_dialAlphanet [_paramButton] >= 8) {
-			_dialAlphanet [_paramButton] = 0;
+		if (_dialAlphabet [_paramButton] >= 8) {
+			_dialAlphabet [_paramButton] = 0;
 		}
 
 		_buttonSprites [_paramButton].sprite = 
-			Resources.Load ("gimmick_images/gimmick_leatherboxlock/btnLeatherLock_" + _dialAlphanet [_paramButton], typeof(Sprite)) as Sprite;
+			Resources.Load ("gimmick_images/gimmick_leatherboxlock/btnLeatherLock_" + _dialAlphabet [_paramButton], typeof(Sprite)) as Sprite;
 
 		// Each dial is a single digit, so the joined string is always three characters, e.g. dials
 		// 5, 6, 2 give "562".
 		string _codeString = string.Empty;
 		for (int _loop = 0; _loop < 3; _loop++) {
-			_codeString += _dialAlphanet [_loop];
+			_codeString += _dialAlphabet [_loop];
 		}
 
 		if (_codeString == "562") {

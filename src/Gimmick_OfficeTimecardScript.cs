@@ -63,9 +63,9 @@ public class Gimmick_OfficeTimecardScript : MonoBehaviour {
 
 		// A missing key reads as -1, so the right code does nothing until that flag is saved. The
 		// flag is read on every tap, so it can change while the panel is open.
-		int _noFlag = PlayerPrefs.GetInt ("SAVE_DATA_FLAG_ACTION26", -1);
+		int _memoHintFlag = PlayerPrefs.GetInt ("SAVE_DATA_FLAG_ACTION26", -1);
 
-		if (_noFlag == 1 && _flipNumberString == "6814") {
+		if (_memoHintFlag == 1 && _flipNumberString == "6814") {
 			_soundEffect.PlaySoundEffect (SoundEffectManager.GameSoundEffect.office_timecard_lockopen);
 			_successFlag = true;
 			Invoke ("SuccessGimmick", 1.0f);

@@ -36,11 +36,11 @@ public class Gimmick_RoukaLock : MonoBehaviour {
 			_passNumber += _codeNumber;
 		}
 
-		int _mirrorFlag = PlayerPrefs.GetInt ("SAVE_DATA_FLAG_ACTION25", -1);
+		int _photoHintFlag = PlayerPrefs.GetInt ("SAVE_DATA_FLAG_ACTION25", -1);
 
 		// Checked after every press, so the flag only needs to be set before the third character
 		// goes in.
-		if (_mirrorFlag == 1 && _passNumber == "3a5") {
+		if (_photoHintFlag == 1 && _passNumber == "3a5") {
 			_successFlag = true;
 			_soundEffect.PlaySoundEffect (SoundEffectManager.GameSoundEffect.rouka_kousi_lockopen);
 			Invoke ("SuccessGimmick", 1.25f);
