@@ -33,7 +33,8 @@ public class Gimmick_MconsoleScript : MonoBehaviour {
 
 	//初期化
 	public void ResetGimmick() {
-		// The back button does not clear these switches. Only this method turns them all off.
+		// The back button clears the switches through this method, which CameraCutDataScript calls;
+		// a success leaves them as they are.
 		for (int _count = 0; _count < 6; _count ++) {
 			_btnImage[_count].sprite = Resources.Load ("gimmick_images/mcon_btn_off_fix", typeof(Sprite)) as Sprite;
 			_btnNumber [_count] = 0;
